@@ -24,6 +24,8 @@ public partial class Counsellor_AddBatchSchedule : System.Web.UI.Page
             {
                 // Getting center info like center id
                 hdCenterId.Value = Session["centerid"].ToString();
+                //get the center info
+                centerid = Convert.ToInt32(Session["centerid"].ToString());
 
                 // Check that request contains query string or not
                 if (Request.QueryString["batchId"] != null)
@@ -56,8 +58,6 @@ public partial class Counsellor_AddBatchSchedule : System.Web.UI.Page
                 {
                     // hide the checkbox
                     CHK1.Visible = false;
-                    //get the center info
-                    centerid = Convert.ToInt32(Session["centerid"].ToString());
                     // fill the batch within the center
                     
                     fillBatch();

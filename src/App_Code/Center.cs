@@ -1,0 +1,4 @@
+public class Center
+{
+    public int center_id;
+}

@@ -1,0 +1,9 @@
+using System.Data;
+
+public class Technology
+{
+    public DataTable AllTechnologies()
+    {
+        return Db.Query("SELECT techId, techName FROM Technology");
+    }
+}
