@@ -14,7 +14,7 @@ using System.Web.Script.Serialization;
 public partial class Counsellor_AddBatchSchedule : System.Web.UI.Page
 {
     Batch btch = new Batch();
-    static int centerid;
+    int centerid;
     protected void Page_Load(object sender, EventArgs e)
     {
         
@@ -152,14 +152,14 @@ public partial class Counsellor_AddBatchSchedule : System.Web.UI.Page
     // method to check the batch schedule is availaible for that room
     // this method gets called from .js file
 
-    [WebMethod]
+    [WebMethod(EnableSession = true)]
     public static string CheckBatchSchdule(string batchInfo)
     {
         JavaScriptSerializer js = new JavaScriptSerializer();
         //Convert the json object to batchschedule object
         BatchSchedule schInfo = js.Deserialize<BatchSchedule>(batchInfo);
-        //Call method to check schudule
-        bool scheduleStatus = schInfo.checkBatchSchedule(schInfo,centerid);
+        //Call method to check schudule in the session's center
+        bool scheduleStatus = schInfo.checkBatchSchedule(schInfo,Convert.ToInt32(HttpContext.Current.Session["centerid"]));
         if (scheduleStatus == true)
         {
             return "Yes";
@@ -175,7 +175,7 @@ public partial class Counsellor_AddBatchSchedule : System.Web.UI.Page
         int batchId = Convert.ToInt32(ddlBatch.SelectedValue);
         if (btch.GetBatchInfo(batchId).Rows.Count > 0)
         {
-            string batch = btch.GetBatchInfo(batchId).Rows[0]["bacthName"].ToString();
+            string batch = btch.GetBatchInfo(batchId).Rows[0]["batchDays"].ToString();
             string[] batchInfo = batch.Split(',');
             Table tb = new Table();
             for(int i=0;i<batchInfo.Length;i++)

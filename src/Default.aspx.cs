@@ -49,7 +49,7 @@ public partial class Counsellor_Default : System.Web.UI.Page
         }
         room.supportTech = techs.Length > 0 ? techs.Remove(techs.Length - 1) : techs;
         Center _c = new Center();
-        _c.center_id = 1;
+        _c.center_id = Convert.ToInt32(Session["centerid"]);
         room.center = _c;
         room.Add();
         FillRooms();

@@ -35,6 +35,7 @@ test('getRooms gives the centre\'s rooms, batchInfo the batch\'s days', async ()
 
 test('a scheduled batch opened by ?batchId= is locked until CHK1 is ticked', async () => {
     assert.strictEqual(await call('SaveData', { batchData: JSON.stringify([slot(1, '09:00', '11:00')]) }), 'Batch Schedules added successfully');
+    assert.strictEqual(await check(slot(2, '10:00', '12:00')), 'No'); // the session's centre, with no load of the page first
     const html = await send('AddBatchSchedule.aspx?batchId=1');
     assert.match(html, /The batch Java Morning  allready have  schedules\./);
     assert.match(html, /<select name="ddlBatch" disabled="disabled"/);
