@@ -48,9 +48,9 @@ public partial class Counsellor_Default : System.Web.UI.Page
             }
         }
         room.supportTech = techs.Length > 0 ? techs.Remove(techs.Length - 1) : techs;
-        Center _c = new Center();
-        _c.center_id = Convert.ToInt32(Session["centerid"]);
-        room.center = _c;
+        Center center = new Center();
+        center.center_id = Convert.ToInt32(Session["centerid"]);
+        room.center = center;
         room.Add();
         FillRooms();
         Label1.Visible = true;
