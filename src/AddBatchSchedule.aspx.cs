@@ -107,7 +107,7 @@ public partial class Counsellor_AddBatchSchedule : System.Web.UI.Page
             roomsData.roomId = Convert.ToInt32(row["roomId"].ToString());
             roomsData.roomName = row["roomName"].ToString();
             roomsData.supportTech = row["RoomTech"].ToString();
-            roomsData.Strength = (int)Convert.ToInt16(row["Strenght"].ToString());
+            roomsData.Strength = Convert.ToInt16(row["Strenght"].ToString());
             roomInfo.Add(roomsData);
         }
 
@@ -124,8 +124,7 @@ public partial class Counsellor_AddBatchSchedule : System.Web.UI.Page
         Batch batch = new Batch();
         DataTable dtBatchInfo = batch.GetBatchInfo(batchid);
         string batchDayS = dtBatchInfo.Rows[0]["batchDays"].ToString();
-        string strinfo = batchDayS;
-        string[] batchDays = strinfo.Split(',');
+        string[] batchDays = batchDayS.Split(',');
         //returning the batch array which contain batch days
         return batchDays;
 
